@@ -77,11 +77,14 @@ namespace updateSoldemex
             }
         }
 
+        // Set by DorderixMessageBox for its own instances.
+        public bool IsMessageBox { get; set; }
+
         private bool isInitialized = false;
         private bool isMovable = true;
         private bool isResizable = true;
         private bool displayHeader = true;
-        private int borderWidth = 45;
+        protected int borderWidth = 45;
 
         public BaseLoginForm()
         {
@@ -246,8 +249,7 @@ namespace updateSoldemex
             if (displayHeader)
             {
                 // 绘制窗口标签
-                Font = new Font("微软雅黑", 17, FontStyle.Bold, GraphicsUnit.Pixel, 134);
-                TextRenderer.DrawText(e.Graphics, Text, Font, new Point(15, 11), fontForeColor);
+                TextRenderer.DrawText(e.Graphics, Text, new Font("微软雅黑", 17, FontStyle.Bold, GraphicsUnit.Pixel, 134), new Point(15, 11), fontForeColor);
             }
         }
 

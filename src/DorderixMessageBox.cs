@@ -12,7 +12,7 @@ namespace updateSoldemex
     /// checkbox text are stored by SetMessageBox and only take effect in OnPaint, which sizes the
     /// form, draws the text and places the buttons.
     /// </summary>
-    public class DorderixMessageBox : DorderixBaseForm
+    public class DorderixMessageBox : BaseLoginForm
     {
         private DorderixMessageBoxButtons m_dorderixMessagebutton;
         private string m_strCaption = "";
@@ -124,7 +124,7 @@ namespace updateSoldemex
             // modes.
             messageButtonAbort.Click += new System.EventHandler(OnAbortClick);
 
-            checkBox.AutoSize = true;
+            checkBox.AutoSize = false;
             checkBox.BackColor = Color.White;
             checkBox.FlatStyle = FlatStyle.Flat;
             checkBox.Font = new System.Drawing.Font("微软雅黑", 9F, FontStyle.Regular, GraphicsUnit.Point, 134);
