@@ -53,8 +53,9 @@ namespace updateSoldemex.Tests
         }
 
         /// <summary>
-        /// Runs the action on the open message box once it has painted its buttons, while a
-        /// modal ShowDialog runs. A box still open after ten seconds is closed.
+        /// Runs the action on the open message box once it has painted its buttons (or after a
+        /// second without any), while a modal ShowDialog runs, and closes the box if the action
+        /// left it open. With no box shown within ten seconds the timer gives up.
         /// </summary>
         public static void WhenShown(Action<DorderixMessageBox> action)
         {
