@@ -25,7 +25,7 @@ namespace Example
             checkBox.TextRectRelation = DorderixCheckBox.TextAndRectRelation.RectAboveText;
             checkBox.Location = new Point(160, 80);
             mainForm.Controls.Add(checkBox);
-            mainForm.FormClosed += (sender, e) => Console.WriteLine("CheckBox ticked: " + checkBox.m_bSelected);
+            mainForm.FormClosed += (sender, e) => Console.WriteLine("CheckBox: " + checkBox.GetCheckState());
 
             AddButton(mainForm, "登录窗口", 0, delegate
             {

@@ -116,7 +116,10 @@ namespace updateSoldemex
             e.Graphics.Clear(Color.White);
 
             // 整体窗体描边
-            e.Graphics.DrawRectangle(new Pen(Color.FromArgb(255, 232, 232, 232)), 0, 0, Width - 1, Height - 1);
+            using (Pen borderPen = new Pen(Color.FromArgb(255, 232, 232, 232)))
+            {
+                e.Graphics.DrawRectangle(borderPen, 0, 0, Width - 1, Height - 1);
+            }
 
             // 字体颜色
             Color fontForeColor = Color.FromArgb(255, 255, 255);
@@ -177,7 +180,10 @@ namespace updateSoldemex
             var points = lines.ToArray();
             var gp = new System.Drawing.Drawing2D.GraphicsPath();
             gp.AddPolygon(points);
+            Region oldRegion = Region;
             Region = new Region(gp);
+            oldRegion?.Dispose();
+            gp.Dispose();
 
             // 3px圆弧用
             lines.Clear();
@@ -226,7 +232,12 @@ namespace updateSoldemex
             points = lines.ToArray();
             var gp2 = new System.Drawing.Drawing2D.GraphicsPath();
             gp2.AddPolygon(points);
-            e.Graphics.DrawPath(new Pen(new SolidBrush(Color.FromArgb(255, 230, 230, 230))), gp2);
+            using (Pen outlinePen = new Pen(Color.FromArgb(255, 230, 230, 230)))
+            {
+                e.Graphics.DrawPath(outlinePen, gp2);
+            }
+
+            gp2.Dispose();
 
             // 主窗体Header的背景颜色
             Rectangle headerBackColor = new Rectangle(0, 0, Width, borderWidth);
@@ -341,9 +352,10 @@ namespace updateSoldemex
         private IntPtr HitTestNCA(IntPtr hwnd, IntPtr wparam, IntPtr lparam)
         {
             // WM_NCHITTEST packs the cursor's screen position into lParam, with x in the low 16
-            // bits and y in the high 16 bits. It is converted to client coordinates so it can be
-            // tested against ClientRectangle.
-            Point point = PointToClient(new Point((int)lparam & 0xFFFF, ((int)lparam >> 16) & 0xFFFF));
+            // bits and y in the high 16 bits, both signed, since a monitor left of or above the
+            // primary one has negative coordinates. It is converted to client coordinates so it
+            // can be tested against ClientRectangle.
+            Point point = PointToClient(new Point((short)((int)lparam & 0xFFFF), (short)(((int)lparam >> 16) & 0xFFFF)));
             // This local hides the 45 px header field. The grip size comes from the larger of the
             // right and bottom padding, so the default Padding(20, 60, 20, 20) gives a 20x20 px
             // grip in the lower-right corner.
@@ -605,6 +617,7 @@ namespace updateSoldemex
                 Font font = new Font("Webdings", 9.25F);
 
                 TextRenderer.DrawText(e.Graphics, Text, font, ClientRectangle, fontForeColor, titleGradientColor, TextFormatFlags.EndEllipsis | TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
+                font.Dispose();
             }
 
             protected override void OnMouseEnter(EventArgs e)

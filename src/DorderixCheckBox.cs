@@ -488,9 +488,8 @@ namespace updateSoldemex
         /// <param name="e">参数</param>
         private void OnLoad(object sender, EventArgs e)
         {
-            // Resets the check state and empties both rectangles. Until the first paint calls
-            // SetRectPosion, no point counts as inside the control.
-            m_checkState = CheckState.Unchecked;
+            // Empties both rectangles and keeps a check state set before loading. Until the first
+            // paint calls SetRectPosion, no point counts as inside the control.
             this.m_rectSelect = new Rectangle();
             this.m_rectText = new Rectangle();
         }
@@ -575,6 +574,7 @@ namespace updateSoldemex
                 // it, and m_textAct starts 10 px below the end of m_textNo.
                 e.Graphics.DrawString(m_textNo, fontNo, new SolidBrush(textBackColor), new Point(this.Width / 2 - sizeno.Width / 2, m_rectText.Y + m_rectText.Height + 5));
                 e.Graphics.DrawString(m_textAct, fontAct, new SolidBrush(Color.FromArgb(101, 146, 255)), new Point(this.Width / 2 - sizeact.Width / 2, m_rectText.Y + m_rectText.Height + sizeno.Height + 10));
+                fontNo.Dispose();
 
                 e.Graphics.DrawRectangle(new Pen(borderColor), m_rectSelect);
                 // The tick is drawn as two polylines, the second one 1 px lower, so it appears 2
@@ -669,11 +669,15 @@ namespace updateSoldemex
         /// <param name="e">参数</param>
         private void OnMouseUp(object sender, MouseEventArgs e)
         {
-            m_bMouseDown = false;
+            // Only a left press and release on the caption or the box flips m_bSelected, which
+            // draws the tick, and m_checkState follows it.
+            if (m_bMouseDown && e.Button == MouseButtons.Left && (this.m_rectText.Contains(e.Location) || this.m_rectSelect.Contains(e.Location)))
+            {
+                m_bSelected = !m_bSelected;
+                m_checkState = m_bSelected ? CheckState.Checked : CheckState.Unchecked;
+            }
 
-            // Each release flips m_bSelected, which is the state that draws the tick. m_checkState
-            // is separate, and a click never changes it.
-            m_bSelected = !m_bSelected;
+            m_bMouseDown = false;
             this.Refresh();
         }
 
@@ -741,7 +745,7 @@ namespace updateSoldemex
                     // Takes the emitted line out of the remaining text. The next pass then
                     // measures only what is left, and the outer loop ends once the rest fits
                     // within the limit.
-                    strText = strText.Replace(newLine, "");
+                    strText = strText.Remove(0, newLine.Length);
 
                     size = e.Graphics.MeasureString(strText, font);
                     newLine = "";
@@ -783,13 +787,15 @@ namespace updateSoldemex
         private CheckState m_checkState;
 
         /// <summary>
-        /// Returns the state that was there before. Nothing is repainted, and m_bSelected, which
-        /// drives the tick drawing, is left as it is.
+        /// Returns the state that was there before. m_bSelected, which drives the tick drawing,
+        /// follows the new state, and the control is repainted.
         /// </summary>
         public CheckState SetCheck(CheckState sta)
         {
             CheckState sta2 = m_checkState;
             m_checkState = sta;
+            m_bSelected = sta == CheckState.Checked;
+            this.Invalidate();
             return sta2;
         }
         public CheckState GetCheckState()

@@ -744,12 +744,12 @@ namespace updateSoldemex
 
                     if (nNewLineNum <= strText.Length - 1)
                     {
-                        // If a space was seen in this line and the next character is ASCII and not
-                        // a space, the line is cut back to that last space so a word is not split.
-                        // Otherwise, as with CJK text that has no spaces, only the character that
-                        // overflowed is dropped. A space at index 0 is not used as a break point,
-                        // because 0 means "none seen".
-                        if (nBlankKey != 0 && strText[nNewLineNum] != ' ' && (int)(strText[nNewLineNum]) < 127)
+                        // If a space was seen in this line and the character that overflowed is
+                        // ASCII and not a space, the line is cut back to that last space so a word
+                        // is not split. Otherwise, as with CJK text that has no spaces, only the
+                        // character that overflowed is dropped. A space at index 0 is not used as
+                        // a break point, because 0 means "none seen".
+                        if (nBlankKey != 0 && strText[nNewLineNum - 1] != ' ' && (int)(strText[nNewLineNum - 1]) < 127)
                         {
                             strNewLine = strNewLine.Remove(nBlankKey);
                         }
@@ -769,7 +769,7 @@ namespace updateSoldemex
                     // Takes the drawn line out of the remaining text. TrimStart then drops the
                     // space that was left at the break, so the next line does not start with a
                     // blank.
-                    strText = strText.Replace(strNewLine, "");
+                    strText = strText.Remove(0, strNewLine.Length);
                     strText = strText.TrimStart();
                     size = e.Graphics.MeasureString(strText, titleFont);
                     strNewLine = "";
@@ -800,11 +800,13 @@ namespace updateSoldemex
             DorderixMessageBox dorderixMessageBox = new DorderixMessageBox();
             dorderixMessageBox.SetMessageBox(context, caption, button);
             dorderixMessageBox.StartPosition = FormStartPosition.CenterScreen;
+            dorderixMessageBox.TopMost = true;
             // Blocks until the box closes. If it is closed without any of its buttons, the result
             // stays at the initial Cancel.
             dorderixMessageBox.ShowDialog();
-            dorderixMessageBox.TopMost = true;
-            return dorderixMessageBox.GetMessageBoxResult();
+            DorderixDialogResult result = dorderixMessageBox.GetMessageBoxResult();
+            dorderixMessageBox.Dispose();
+            return result;
         }
 
         /// <summary>
@@ -854,10 +856,9 @@ namespace updateSoldemex
 
         public void OnTimerTick(object sender, EventArgs e)
         {
-            // TimeSpan.Seconds is only the whole-second part of the elapsed time. With second = 1,
-            // the box closes on the first 50 ms tick at or after 2 s, because at 1.9 s Seconds is
-            // still 1. Only tooltip mode closes itself.
-            if (DateTime.Now.Subtract(m_startTime).Seconds > this.second && m_dorderixMessagebutton == DorderixMessageBoxButtons.ToolTip)
+            // With second = 1, the box closes on the first 50 ms tick after 1 s. Only tooltip mode
+            // closes itself.
+            if (DateTime.Now.Subtract(m_startTime).TotalSeconds > this.second && m_dorderixMessagebutton == DorderixMessageBoxButtons.ToolTip)
             {
                 // The form is closed first, and then the timer is stopped so later ticks do
                 // nothing.

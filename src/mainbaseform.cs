@@ -221,7 +221,10 @@ namespace updateSoldemex
             Point[] p = pol.ToArray();
             GraphicsPath path = new GraphicsPath();
             path.AddPolygon(p);
+            Region oldRegion = this.Region;
             this.Region = new Region(path);
+            oldRegion?.Dispose();
+            path.Dispose();
             #endregion
             #region Draw Round Rectangle
             // The outline polygon matches the region except that its left side is moved one pixel
@@ -267,7 +270,12 @@ namespace updateSoldemex
             p = pol.ToArray();
             GraphicsPath path2 = new GraphicsPath();
             path2.AddPolygon(p);
-            e.Graphics.DrawPath(new Pen(new SolidBrush(Color.FromArgb(255, 232, 232, 232))), path2);
+            using (Pen borderPen = new Pen(Color.FromArgb(255, 232, 232, 232)))
+            {
+                e.Graphics.DrawPath(borderPen, path2);
+            }
+
+            path2.Dispose();
             #endregion
 
             // The gradient and the split line below it are painted whether or not DisplayHeader is
@@ -390,14 +398,14 @@ namespace updateSoldemex
             }
         }
         /// <summary>
-        /// Maps the screen point in lparam (x in the low word, y in the high word) to a Win32
-        /// hit-test code. 17 is HTBOTTOMRIGHT, 2 is HTCAPTION and 1 is HTCLIENT. With the default
+        /// Maps the screen point in lparam (x in the low word, y in the high word, both signed) to a
+        /// Win32 hit-test code. 17 is HTBOTTOMRIGHT, 2 is HTCAPTION and 1 is HTCLIENT. With the default
         /// padding (20, 60, 20, 20) the resize square is the bottom-right 20x20 pixels. The caption
         /// strip runs from y 5 to 55, inset 5 pixels from each side.
         /// </summary>
         private IntPtr HitTestNCA(IntPtr hwnd, IntPtr wparam, IntPtr lparam)
         {
-            Point p = this.PointToClient(new Point((int)lparam & 0xffff, (int)lparam >> 16 & 0xffff));
+            Point p = this.PointToClient(new Point((short)((int)lparam & 0xffff), (short)((int)lparam >> 16 & 0xffff)));
             int _Boundsize = Math.Max(Padding.Right, Padding.Bottom);
             if (Resizable && (new Rectangle(this.ClientRectangle.Width - _Boundsize,
               this.ClientRectangle.Height - _Boundsize, _Boundsize, _Boundsize)).Contains(p))
@@ -606,8 +614,8 @@ namespace updateSoldemex
                 else if (buttonValue == WindowButtons.Setting)
                 {
                     // Setting is the only button whose action is left to subscribers of
-                    // WinBtnClick.
-                    WinBtnClick(sender, e);
+                    // WinBtnClick. With none, the click does nothing.
+                    WinBtnClick?.Invoke(sender, e);
                 }
             }
 

@@ -111,13 +111,13 @@ namespace updateSoldemex.Tests
             DorderixMessageBox box = new DorderixMessageBox();
             Stopwatch watch = Stopwatch.StartNew();
 
-            box.ShowToolTipMessageBox("更新已完成", "提示", 0);
+            box.ShowToolTipMessageBox("更新已完成", "提示", 1);
             box.Refresh();
 
             Assert.True(box.Visible);
             Assert.Empty(box.Controls.OfType<DorderixButton>());
             Assert.True(FormsHelper.PumpUntil(() => box.IsDisposed, 5));
-            Assert.InRange(watch.Elapsed.TotalSeconds, 1, 5);
+            Assert.InRange(watch.Elapsed.TotalSeconds, 1, 1.9);
         }
     }
 }

@@ -19,6 +19,8 @@ namespace updateSoldemex.Tests
         private const int WM_MOUSEMOVE = 0x200;
         private const int WM_LBUTTONDOWN = 0x201;
         private const int WM_LBUTTONUP = 0x202;
+        private const int WM_RBUTTONDOWN = 0x204;
+        private const int WM_RBUTTONUP = 0x205;
 
         public static IntPtr Send(Control control, int msg, int wParam, int lParam)
         {
@@ -30,10 +32,16 @@ namespace updateSoldemex.Tests
         /// <summary>A left press and release in the middle of the control.</summary>
         public static void Click(Control control)
         {
-            int lParam = (control.Height / 2 << 16) | (control.Width / 2);
+            Click(control, new Point(control.Width / 2, control.Height / 2), false);
+        }
+
+        /// <summary>A press and release of the left or right button at a point of the control.</summary>
+        public static void Click(Control control, Point point, bool right)
+        {
+            int lParam = (point.Y << 16) | point.X;
             Send(control, WM_MOUSEMOVE, 0, lParam);
-            Send(control, WM_LBUTTONDOWN, 1, lParam);
-            Send(control, WM_LBUTTONUP, 0, lParam);
+            Send(control, right ? WM_RBUTTONDOWN : WM_LBUTTONDOWN, right ? 2 : 1, lParam);
+            Send(control, right ? WM_RBUTTONUP : WM_LBUTTONUP, 0, lParam);
         }
 
         public static int HitTest(Form form, Point client)

@@ -30,6 +30,20 @@ namespace updateSoldemex.Tests
         }
 
         [Fact]
+        public void SettingWithoutASubscriberDoesNothing()
+        {
+            using (MainBaseForm form = new MainBaseForm())
+            {
+                form.Show();
+                FormsHelper.Activate(form);
+
+                FormsHelper.Click(form.Controls.OfType<Button>().Single(b => b.Text == "6"));
+
+                Assert.True(form.Visible);
+            }
+        }
+
+        [Fact]
         public void HitTestGivesCaptionInTheHeader()
         {
             using (MainBaseForm form = new MainBaseForm())
