@@ -260,7 +260,10 @@ namespace updateSoldemex
             if (displayHeader)
             {
                 // 绘制窗口标签
-                TextRenderer.DrawText(e.Graphics, Text, new Font("微软雅黑", 17, FontStyle.Bold, GraphicsUnit.Pixel, 134), new Point(15, 11), fontForeColor);
+                using (Font titleFont = new Font("微软雅黑", 17, FontStyle.Bold, GraphicsUnit.Pixel, 134))
+                {
+                    TextRenderer.DrawText(e.Graphics, Text, titleFont, new Point(15, 11), fontForeColor);
+                }
             }
         }
 
