@@ -18,7 +18,7 @@ namespace updateSoldemex
         bool isMovable = true;
         bool displayHeader = true;
         bool isResizable = true;
-        private Dictionary<WindowButtons, MainBaseForm.MetroFormButton> windowButtonList;
+        private Dictionary<WindowButtons, MetroFormButton> windowButtonList;
         private IContainer components;
         /// <summary>
         /// Border Width:60
@@ -306,22 +306,22 @@ namespace updateSoldemex
         /// 触发窗体时进行图形重绘和刷新
         /// </summary>
         /// <param name="sender">控件名称</param>
-        /// <param name="p_1">值越小圆角越大</param>
-        /// <param name="p_2">值越大边框越大</param>
-        private void RoundType(Control sender, int p_1, double p_2)
+        /// <param name="cornerDivisor">值越小圆角越大</param>
+        /// <param name="tension">值越大边框越大</param>
+        private void RoundType(Control sender, int cornerDivisor, double tension)
         {
             GraphicsPath gp = new GraphicsPath();
-            // There are eight points, inset from each corner by Width / p_1 and Height / p_1 using
-            // integer division. For a 200x100 control with p_1 = 10 the insets are 20 and 10. p_1
-            // must not be zero, and p_2 is the curve tension.
-            gp.AddClosedCurve(new Point[]{ new Point(0,sender.Height/p_1),
-                   new Point(sender.Width/p_1,0),
-                   new Point(sender.Width- sender.Width/p_1,0),
-                   new Point(sender.Width,sender.Height/p_1),
-                   new Point(sender.Width,sender.Height-sender.Height/p_1),
-                   new Point(sender.Width-sender.Width/p_1,sender.Height),
-                   new Point(sender.Width/p_1,sender.Height),
-                   new Point(0,sender.Height-sender.Height/p_1)},(float)p_2);
+            // There are eight points, inset from each corner by Width / cornerDivisor and Height /
+            // cornerDivisor using integer division. For a 200x100 control with cornerDivisor = 10
+            // the insets are 20 and 10. cornerDivisor must not be zero.
+            gp.AddClosedCurve(new Point[]{ new Point(0,sender.Height/cornerDivisor),
+                   new Point(sender.Width/cornerDivisor,0),
+                   new Point(sender.Width- sender.Width/cornerDivisor,0),
+                   new Point(sender.Width,sender.Height/cornerDivisor),
+                   new Point(sender.Width,sender.Height-sender.Height/cornerDivisor),
+                   new Point(sender.Width-sender.Width/cornerDivisor,sender.Height),
+                   new Point(sender.Width/cornerDivisor,sender.Height),
+                   new Point(0,sender.Height-sender.Height/cornerDivisor)},(float)tension);
             sender.Region = new Region(gp);
         }
         #endregion
@@ -364,9 +364,9 @@ namespace updateSoldemex
             {
                 if (this.ControlBox)
                 {
-                    this.AddWindowButton(MainBaseForm.WindowButtons.Close);
-                    if (this.MaximizeBox) if (this.MinimizeBox) AddWindowButton(MainBaseForm.WindowButtons.Minimize);
-                    AddWindowButton(MainBaseForm.WindowButtons.Setting);
+                    this.AddWindowButton(WindowButtons.Close);
+                    if (this.MaximizeBox) if (this.MinimizeBox) AddWindowButton(WindowButtons.Minimize);
+                    AddWindowButton(WindowButtons.Setting);
                     this.UpdateWindowButtonPosition();
                 }
                 this.isInitialized = true;
@@ -392,7 +392,7 @@ namespace updateSoldemex
                 // This is processed for sizing edges..
                 if (m.Msg == 0x84)//WM_NCHITTEST -- -mouse有关的 
                 {
-                    m.Result = (IntPtr)(this.HitTestNCA(m.HWnd, m.WParam, m.LParam));
+                    m.Result = this.HitTestNCA(m.HWnd, m.WParam, m.LParam);
                 }
 
             }
@@ -406,9 +406,9 @@ namespace updateSoldemex
         private IntPtr HitTestNCA(IntPtr hwnd, IntPtr wparam, IntPtr lparam)
         {
             Point p = this.PointToClient(new Point((short)((int)lparam & 0xffff), (short)((int)lparam >> 16 & 0xffff)));
-            int _Boundsize = Math.Max(Padding.Right, Padding.Bottom);
-            if (Resizable && (new Rectangle(this.ClientRectangle.Width - _Boundsize,
-              this.ClientRectangle.Height - _Boundsize, _Boundsize, _Boundsize)).Contains(p))
+            int gripSize = Math.Max(Padding.Right, Padding.Bottom);
+            if (Resizable && (new Rectangle(this.ClientRectangle.Width - gripSize,
+              this.ClientRectangle.Height - gripSize, gripSize, gripSize)).Contains(p))
                 return (IntPtr)17;
             if ((new Rectangle(5, 5, this.ClientRectangle.Width - 10, 50)).Contains(p))
                 return (IntPtr)2;
@@ -584,10 +584,10 @@ namespace updateSoldemex
 
         private void WindowButton_Click(object sender, EventArgs e)
         {
-            MainBaseForm.MetroFormButton button = sender as MainBaseForm.MetroFormButton;
+            MetroFormButton button = sender as MetroFormButton;
             if (button != null)
             {
-                MainBaseForm.WindowButtons buttonValue = (MainBaseForm.WindowButtons)button.Tag;
+                WindowButtons buttonValue = (WindowButtons)button.Tag;
                 if (buttonValue == WindowButtons.Close)
                 {
                     this.Close();
@@ -632,7 +632,7 @@ namespace updateSoldemex
             Dictionary<int, WindowButtons> dicButtonOrder = new Dictionary<int, WindowButtons>(4) { { 0, WindowButtons.Close }, { 1, WindowButtons.Maximize }, { 2, WindowButtons.Minimize }, { 3, WindowButtons.Setting } };
             Point pButtonStartLocation = new Point(this.ClientRectangle.Width - 30, 5);
             int iSubButton = pButtonStartLocation.X - 25;
-            MainBaseForm.MetroFormButton lastButton = null;
+            MetroFormButton lastButton = null;
             //如果只包含一个按钮，则将按钮放到特定位置
             if (this.windowButtonList.Count == 1)
             {
