@@ -240,12 +240,12 @@ namespace updateSoldemex
             gp2.Dispose();
 
             // 主窗体Header的背景颜色
-            Rectangle headerBackColor = new Rectangle(0, 0, Width, borderWidth);
+            Rectangle headerRect = new Rectangle(0, 0, Width, borderWidth);
             // The gradient runs from the darker blue on the left to the lighter blue on the right,
             // where the window buttons sit.
-            using (Brush headerBrush = new System.Drawing.Drawing2D.LinearGradientBrush(headerBackColor, titleGradientColor1, titleGradientColor2, System.Drawing.Drawing2D.LinearGradientMode.Horizontal))
+            using (Brush headerBrush = new System.Drawing.Drawing2D.LinearGradientBrush(headerRect, titleGradientColor1, titleGradientColor2, System.Drawing.Drawing2D.LinearGradientMode.Horizontal))
             {
-                e.Graphics.FillRectangle(headerBrush, headerBackColor);
+                e.Graphics.FillRectangle(headerBrush, headerRect);
             }
 
             // 绘制分割线
@@ -253,8 +253,8 @@ namespace updateSoldemex
             {
                 // The divider is drawn at y = 45, directly under the header, so the header area
                 // covers rows 0 through 45.
-                headerBackColor = new Rectangle(0, borderWidth, Width, 1);
-                e.Graphics.FillRectangle(splitBrush, headerBackColor);
+                headerRect = new Rectangle(0, borderWidth, Width, 1);
+                e.Graphics.FillRectangle(splitBrush, headerRect);
             }
 
             if (displayHeader)
@@ -359,13 +359,12 @@ namespace updateSoldemex
             // primary one has negative coordinates. It is converted to client coordinates so it
             // can be tested against ClientRectangle.
             Point point = PointToClient(new Point((short)((int)lparam & 0xFFFF), (short)(((int)lparam >> 16) & 0xFFFF)));
-            // This local hides the 45 px header field. The grip size comes from the larger of the
-            // right and bottom padding, so the default Padding(20, 60, 20, 20) gives a 20x20 px
-            // grip in the lower-right corner.
-            int borderWidth = Math.Max(Padding.Right, Padding.Bottom);
+            // The grip size comes from the larger of the right and bottom padding, so the default
+            // Padding(20, 60, 20, 20) gives a 20x20 px grip in the lower-right corner.
+            int gripSize = Math.Max(Padding.Right, Padding.Bottom);
             if (isResizable)
             {
-                Rectangle rightBottom = new Rectangle(ClientRectangle.Width - borderWidth, ClientRectangle.Height - borderWidth, borderWidth, borderWidth);
+                Rectangle rightBottom = new Rectangle(ClientRectangle.Width - gripSize, ClientRectangle.Height - gripSize, gripSize, gripSize);
                 if (rightBottom.Contains(point))
                 {
                     // HTBOTTOMRIGHT, so Windows runs its own resize loop from this corner. Every
@@ -451,12 +450,12 @@ namespace updateSoldemex
             FormButton button = sender as FormButton;
             if (button != null)
             {
-                WindowButtons flag = (WindowButtons)button.Tag;
-                if (flag == WindowButtons.Close)
+                WindowButtons buttonValue = (WindowButtons)button.Tag;
+                if (buttonValue == WindowButtons.Close)
                 {
                     Close();
                 }
-                else if (flag == WindowButtons.Minimize)
+                else if (buttonValue == WindowButtons.Minimize)
                 {
                     WindowState = FormWindowState.Minimized;
                 }
@@ -501,7 +500,7 @@ namespace updateSoldemex
                     bool exists = windowButtonList.ContainsKey(buttonPair.Value);
 
                     // this is the first button to add
-                    if (lastButton == null & exists)
+                    if (lastButton == null && exists)
                     {
                         lastButton = windowButtonList[buttonPair.Value];
                         lastButton.Location = startPoint;
@@ -530,16 +529,16 @@ namespace updateSoldemex
                 return;
             }
 
-            int num = WinApi.GetMenuItemCount(sysMenu);
-            if (num <= 0)
+            int itemCount = WinApi.GetMenuItemCount(sysMenu);
+            if (itemCount <= 0)
             {
                 return;
             }
 
             // 0x1400 is MF_BYPOSITION | MF_REMOVE. The last item is removed first so that index
-            // num - 2 still refers to the same entry for the second call.
-            WinApi.RemoveMenu(sysMenu, (uint)(num - 1), 0x1400U);
-            WinApi.RemoveMenu(sysMenu, (uint)(num - 2), 0x1400U);
+            // itemCount - 2 still refers to the same entry for the second call.
+            WinApi.RemoveMenu(sysMenu, (uint)(itemCount - 1), 0x1400U);
+            WinApi.RemoveMenu(sysMenu, (uint)(itemCount - 2), 0x1400U);
             WinApi.DrawMenuBar(Handle);
         }
 
