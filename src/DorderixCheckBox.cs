@@ -695,7 +695,7 @@ namespace updateSoldemex
             // horizontally. Returns the summed line height. When bDraw is false nothing is drawn,
             // but m_nTextWidth is still updated.
             int nLine = 0;
-            int height1 = 0;
+            int lineHeight = 0;
             int height = 0;
             Font font = this.Font;
             SizeF size = TextRenderer.MeasureText(strText, font);
@@ -740,7 +740,7 @@ namespace updateSoldemex
                         e.Graphics.DrawString(newLine, font, new SolidBrush(foreColor), new Point(this.Width / 2 - (int)(size.Width) / 2, m_rectText.Y + height));
                     }
 
-                    height1 = (int)size.Height;
+                    lineHeight = (int)size.Height;
 
                     // Takes the emitted line out of the remaining text. The next pass then
                     // measures only what is left, and the outer loop ends once the rest fits
@@ -751,7 +751,7 @@ namespace updateSoldemex
                     newLine = "";
                     j = 0;
                     nLine++;
-                    height += height1;
+                    height += lineHeight;
                 }
 
                 if (bDraw == true)
@@ -761,7 +761,7 @@ namespace updateSoldemex
 
                 // The last line has no height of its own measured, so the height of the previous
                 // line is reused for it.
-                height += height1;
+                height += lineHeight;
                 // Any wrapped caption reports the full limit as its width, whatever its longest
                 // line measures.
                 this.m_nTextWidth = this.m_nTextMaxWidth;
@@ -790,13 +790,13 @@ namespace updateSoldemex
         /// Returns the state that was there before. m_bSelected, which drives the tick drawing,
         /// follows the new state, and the control is repainted.
         /// </summary>
-        public CheckState SetCheck(CheckState sta)
+        public CheckState SetCheck(CheckState state)
         {
-            CheckState sta2 = m_checkState;
-            m_checkState = sta;
-            m_bSelected = sta == CheckState.Checked;
+            CheckState oldState = m_checkState;
+            m_checkState = state;
+            m_bSelected = state == CheckState.Checked;
             this.Invalidate();
-            return sta2;
+            return oldState;
         }
         public CheckState GetCheckState()
         {
