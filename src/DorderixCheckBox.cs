@@ -565,7 +565,7 @@ namespace updateSoldemex
             else
             {
                 Drawtext(e, this.ForText, textBackColor, true);
-                Font fontNo = new Font("Aril", 9.5f);
+                Font fontNo = new Font("Arial", 9.5f);
                 Font fontAct = this.Font;
                 Size sizeno = TextRenderer.MeasureText(m_textNo, fontNo);
                 Size sizeact = TextRenderer.MeasureText(m_textAct, fontAct);
