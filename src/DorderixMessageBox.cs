@@ -297,50 +297,45 @@ namespace updateSoldemex
         /// </summary>
         public int SetMessageBox(string strText)
         {
-            int nRet = 0;
             m_strContentText = strText;           
-            return nRet;
+            return 0;
         }
 
         public int SetMessageBox(string strText,string caption)
         {
-            int nRet = 0;
             m_strContentText = strText;
 
             m_strCaption = caption;
-            return nRet;
+            return 0;
         }
 
         public int SetMessageBox(string strText, string caption,DorderixMessageBoxButtons buttons)
         {
-            int nRet = 0;
             m_strContentText = strText;
             m_strCaption = caption;
             m_dorderixMessagebutton = buttons;
-            return nRet;
+            return 0;
         }
 
         public int SetMessageBox(string strText, string caption, DorderixMessageBoxButtons buttons, Image image)
         {
-            int nRet = 0;
             m_strContentText = strText;
             m_MessageBoxImage = image;
             m_strCaption = caption;
             m_dorderixMessagebutton = buttons;
 
-            return nRet;
+            return 0;
         }
 
         public int SetMessageBox(string strText, string caption, string checkBoxText,DorderixMessageBoxButtons buttons, Image image)
         {
-            int nRet = 0;
             m_strContentText = strText;
             m_strCheckBoxText = checkBoxText;
             m_MessageBoxImage = image;
             m_strCaption = caption;
             m_dorderixMessagebutton = buttons;
 
-            return nRet;
+            return 0;
         }
 
         protected override void OnPaint(PaintEventArgs e)
@@ -353,27 +348,27 @@ namespace updateSoldemex
             // example, a 100 px single line gives 227, so the form is 320 wide; wrapped text (300
             // px) gives 97 + 300 + 30 = 427.
             int nWidth = 97 + m_nTextWidth + 30 > 320 ? 97 + m_nTextWidth + 30 : 320;
-            int nHeiht = 0;
+            int nHeight = 0;
             if(!string.IsNullOrEmpty(m_strCheckBoxText))
             {
                 // Height is the top band (borderWidth + 25), the text, a 30 px gap, the 25 px
                 // button row and a 20 px bottom margin, plus 20 more for the checkbox row. Here
                 // the extra row depends only on the checkbox text being non-empty, not on the
                 // button mode.
-                nHeiht = borderWidth + 25  + m_nTextHeight + 30 + 25 + 20 + 20;
+                nHeight = borderWidth + 25  + m_nTextHeight + 30 + 25 + 20 + 20;
             }
             else if(m_dorderixMessagebutton == DorderixMessageBoxButtons.ToolTip)
             {
                 // Tooltip mode has no button row and no 320 px floor: 40 px each side of the text,
                 // and 40 px below it.
                 nWidth = 40 + m_nTextWidth + 40;
-                nHeiht = borderWidth + 25 + m_nTextHeight + 40;
+                nHeight = borderWidth + 25 + m_nTextHeight + 40;
             }
             else
             {
-                nHeiht = borderWidth + 25 + m_nTextHeight + 30 + 25 + 20;
+                nHeight = borderWidth + 25 + m_nTextHeight + 30 + 25 + 20;
             }
-            this.Size = new Size(nWidth, nHeiht);
+            this.Size = new Size(nWidth, nHeight);
             Text = m_strCaption;
 
 
@@ -698,12 +693,10 @@ namespace updateSoldemex
 
         private int Drawtext(PaintEventArgs e, string strText, bool bDraw)
         {
-            int nHeigth = 0;
+            int nLineHeight = 0;
             int nInterval = 0;
-            int nStandheight = 0;
             Font titleFont = new Font("微软雅黑", 9F);
             SizeF size = e.Graphics.MeasureString(strText, titleFont);
-            string strTemp = strText;
             int nBlankKey = 0;
             string strNewLine = "";
             int nNewLineNum = 0;
@@ -749,7 +742,7 @@ namespace updateSoldemex
                         // is not split. Otherwise, as with CJK text that has no spaces, only the
                         // character that overflowed is dropped. A space at index 0 is not used as
                         // a break point, because 0 means "none seen".
-                        if (nBlankKey != 0 && strText[nNewLineNum - 1] != ' ' && (int)(strText[nNewLineNum - 1]) < 127)
+                        if (nBlankKey != 0 && strText[nNewLineNum - 1] != ' ' && strText[nNewLineNum - 1] < 127)
                         {
                             strNewLine = strNewLine.Remove(nBlankKey);
                         }
@@ -765,7 +758,7 @@ namespace updateSoldemex
                         // of m_nTextMaxWidth centred on the form would start.
                         e.Graphics.DrawString(strNewLine, titleFont, new SolidBrush(Color.FromArgb(255, 75, 75, 75)), new Point(this.Width / 2 - m_nTextMaxWidth / 2 + 15, borderWidth+25 + nInterval));
                     }    
-                    nHeigth = (int)size.Height;
+                    nLineHeight = (int)size.Height;
                     // Takes the drawn line out of the remaining text. TrimStart then drops the
                     // space that was left at the break, so the next line does not start with a
                     // blank.
@@ -775,8 +768,7 @@ namespace updateSoldemex
                     strNewLine = "";
                     nNewLineNum = 0;
                     nBlankKey = 0;
-                    nStandheight++;
-                    nInterval += nHeigth;
+                    nInterval += nLineHeight;
                 }
                 if (bDraw)
                 {
@@ -786,7 +778,7 @@ namespace updateSoldemex
                 }  
                 // The last piece adds one more line height, using the height of the previous full
                 // line. The result is the number of lines times the line height.
-                nInterval += nHeigth;
+                nInterval += nLineHeight;
                 // Once text wraps, the reported width is always the full limit, even if the
                 // longest line is shorter. The form width and icon position are based on this
                 // value.
