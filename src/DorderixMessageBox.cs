@@ -46,7 +46,7 @@ namespace updateSoldemex
         private DateTime m_startTime = DateTime.Now;
         private System.Windows.Forms.Timer m_showTimer = null;
         /// <summary>
-        /// Tooltip timeout in seconds, compared against whole elapsed seconds in OnTimerTick.
+        /// Tooltip timeout in seconds, compared against the elapsed time in OnTimerTick.
         /// </summary>
         private double second = 1;
         private System.ComponentModel.IContainer components = null;
